@@ -12,7 +12,7 @@ namespace درخت_تصمیم_با_switch_case
         {
             Console.WriteLine("Do you have a class with Mr. Rostami?   1:Yes   2:No");
 
-            // The loop has no exit, so the closing remarks for 2, 4, 5 and 6 do not end the
+            // The loop ends only at the closing remarks for 2, 4, 5 and 6, which end the
             // program and any number from 1 to 6 is accepted at any time.
             while (true)
             {
@@ -34,7 +34,7 @@ namespace درخت_تصمیم_با_switch_case
                         Console.ForegroundColor = ConsoleColor.Green;
                         Console.WriteLine("good luck bye");
                         Console.ResetColor();
-                        break;
+                        return;
                     case 3:
                         Console.WriteLine("Are you studying now or not?   5:Yes   6:No");
                         Console.ResetColor();
@@ -43,17 +43,17 @@ namespace درخت_تصمیم_با_switch_case
                         Console.ForegroundColor = ConsoleColor.Green;
                         Console.WriteLine("So you know C#.");
                         Console.ResetColor();
-                        break;
+                        return;
                     case 5:
                         Console.ForegroundColor = ConsoleColor.Green;
                         Console.WriteLine("Study well.");
                         Console.ResetColor();
-                        break;
+                        return;
                     case 6:
                         Console.ForegroundColor = ConsoleColor.Cyan;
                         Console.WriteLine("Studying is not good.");
                         Console.ResetColor();
-                        break;
+                        return;
                     default:
                         Console.ForegroundColor = ConsoleColor.Red;
                         Console.WriteLine("Please Enter a number from 1 to 6.");
