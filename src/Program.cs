@@ -12,14 +12,19 @@ namespace درخت_تصمیم_با_switch_case
         {
             Console.WriteLine("Do you have a class with Mr. Rostami?   1:Yes   2:No");
 
-            // The loop ends only at the closing remarks for 2, 4, 5 and 6, which end the
+            // The loop ends at the closing remarks for 2, 4, 5 and 6 or the end of the input, which end the
             // program and any number from 1 to 6 is accepted at any time.
             while (true)
             {
                 int number;
                 // Non-numeric or empty input becomes 0, which falls to the default branch and gets
                 // the red prompt.
-                if (!int.TryParse(Console.ReadLine(), out number))
+                string answer = Console.ReadLine();
+                if (answer == null)
+                {
+                    return;
+                }
+                if (!int.TryParse(answer, out number))
                 {
                     number = 0;
                 }

@@ -20,7 +20,7 @@ public class QuizTests
         var output = quiz.StandardOutput.ReadToEndAsync();
         bool ended = quiz.WaitForExit(20000);
         if (!ended) quiz.Kill();
-        Assert.True(ended, "the quiz did not end after a closing remark");
+        Assert.True(ended, "the quiz did not end");
         return output.Result;
     }
 
@@ -58,5 +58,6 @@ public class QuizTests
     {
         const string prompt = "Please Enter a number from 1 to 6.";
         AssertInOrder(Run("abc", "", "7", "2"), prompt, prompt, prompt, "good luck bye");
+        AssertInOrder(Run("1", "abc"), "Do you agree that Professor Rostami teaches a lot?", prompt);
     }
 }
